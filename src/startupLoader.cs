@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class startupLoader : MonoBehaviour {
+	public GameObject main;
+	public UILabel noktasayaci;
+	public MainControllerScript mainScript;
+	
+	public int nokta;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	
+	private void noktaarttir(){
+		if(nokta < 3){
+			string eklenecek = "";
+			for(int i=0;i<=4;i++){
+				
+			}
+			eklenecek+=" .";
+			noktasayaci.text=noktasayaci.text+=" .";
+			nokta++;
+		}else{
+			main.transform.gameObject.SetActiveRecursively(false);
+			mainScript.pShowed = true;
+		}
+			
+			
+			
+	}
+}
