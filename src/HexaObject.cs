@@ -916,7 +916,7 @@ public class HexaObject : ScriptableObject
                     // carries, which is why trueClickIndex can restart at 0.
                     rast.item
                         .transform
-                        .GetComponent<charScript>().anim(rast.item.transform.position, charsStartupCoordinates[rast.slotNumber]);
+                        .GetComponent<karakterScript>().anim(rast.item.transform.position, charsStartupCoordinates[rast.slotNumber]);
 
                 }
             }
@@ -1137,14 +1137,14 @@ public class HexaObject : ScriptableObject
                     {
                         turningObjects.Add(itemSlotTable[eleman].itemNeighbor[i]);
 
-                        itemSlotTable[itemSlotTable[eleman].itemNeighbor[i]].item.transform.GetComponent<charScript>().anim(startVector[i], endVector[i]);
+                        itemSlotTable[itemSlotTable[eleman].itemNeighbor[i]].item.transform.GetComponent<karakterScript>().anim(startVector[i], endVector[i]);
                     }
 
                 }
             }
             else
             {
-                GameObject.Find("MainScript").transform.GetComponent<hexa>().levelFail();
+                GameObject.Find("[MainScript]").transform.GetComponent<hexa>().levelFail();
             }
         }
     }
@@ -1223,7 +1223,7 @@ public class HexaObject : ScriptableObject
                     o.mainController = mc;
                     o.kimbu = level[si];
 
-                    itemX.item.GetComponent<charScript>().parentHexaContainer = this;
+                    itemX.item.GetComponent<karakterScript>().parentHexaContainer = this;
                     itemX.item.tag = "charss";
 
 

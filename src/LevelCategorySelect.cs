@@ -71,11 +71,11 @@ public class LevelCategorySelect : MonoBehaviour {
 	void Start(){
 	
 		nearestObject = new GameObject();
-		levelData d = new levelData();
+		WorldLevelTree d = new WorldLevelTree();
 		
 		// This is the highest index, not the count. The loop below runs 0..levelCount inclusive,
 		// so 5 categories give levelCount 4 and items 0..4.
-		levelCount = d.CategoryCount() - 1;
+		levelCount = d.getWorldCount() - 1;
 		
 		
 		float positionX;
@@ -137,7 +137,7 @@ public class LevelCategorySelect : MonoBehaviour {
 			go.transform.parent = dragableObject.transform;
 			
 			// levelCategoryList needs at least levelCount+1 entries.
-			go.transform.Find("text").GetComponent<TextMesh>().text = d.levelCategoryList[i].levelCategoryName;
+			go.transform.Find("text").GetComponent<TextMesh>().text = d.Worlds[i];
 			// At Start, moveDirection still holds its default, Up.
 			go.GetComponent<categoryMenuItemScript>().moveDirection = (categoryMenuItemScript.directionType)moveDirection;
 			go.GetComponent<categoryMenuItemScript>().centerPoint = centerPointPos;
@@ -259,7 +259,7 @@ public class LevelCategorySelect : MonoBehaviour {
 			if(distanceToCover == 0){
 				if(Physics.Raycast(ray, out rayCastHit, 1000) && rayCastHit.collider.tag == "worldSelection"){
 					
-					GameObject.Find("GameMan").GetComponent<gameManager>().selectedWorldId = 2;
+					GameObject.Find("GameMan").GetComponent<gameManager>().selectedWorldId = Convert.ToInt32(rayCastHit.collider.name.Split('_')[1]);
 					Application.LoadLevel("LevelSelect");
 				}
 			}else{

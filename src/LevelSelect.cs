@@ -32,10 +32,10 @@ public class LevelSelect : MonoBehaviour {
 	
 		print ("level id"+worldId);
 	
-		levelData d = new levelData();
-		print ("count " + d.LevelCount(worldId));
-		int levelCount = d.LevelCount(worldId);
-		List<levelData.levelObject> ls = new List<levelData.levelObject>(d.getLevels(worldId));
+		WorldLevelTree d = new WorldLevelTree();
+		print ("count " + d.getLevelCount(worldId));
+		int levelCount = d.getLevelCount(worldId);
+		List<WorldLevelTree.levelObject> ls = new List<WorldLevelTree.levelObject>(d.Levels[worldId]);
 		
 		print("get level counts " + ls.Count);
 
@@ -124,7 +124,7 @@ public class LevelSelect : MonoBehaviour {
 
 	void Start () {
 	
-		loadLevel(GameObject.Find("GameMan").GetComponent<gameManager>().selectedLevelId);
+		loadLevel(GameObject.Find("GameMan").GetComponent<gameManager>().selectedWorldId);
 	
 		
 	

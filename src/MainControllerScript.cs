@@ -445,7 +445,7 @@ public class MainControllerScript : MonoBehaviour
 	private int levelSelectCurrentPage=1;
 	public GameObject worldUnlockedMessage;
 	public void successMetniGitsin(){
-		worldUnlockedMessage.animation.Play("success_gitsin");
+		worldUnlockedMessage.GetComponent<worldSuccessMessage>().gitsin();
 	}
 	private displayMode currentDisplayMode;
 	

@@ -8,7 +8,7 @@ public class startupLoader : MonoBehaviour {
 	public int nokta;
 	// Use this for initialization
 	void Start () {
-	
+		InvokeRepeating("noktaarttir",0.5f,0.5f);
 	}
 	
 	// Update is called once per frame
