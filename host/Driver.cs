@@ -81,7 +81,7 @@ public static class Driver
 	{
 		List<string> found = new List<string>();
 		foreach (UILabel label in Object.FindAll<UILabel>())
-			found.Add(label.name + ": " + label.text.Replace("\n", " "));
+			found.Add((label.transform.parent != null ? label.transform.parent.name + "/" : "") + label.name + ": " + label.text.Replace("\n", " "));
 		return found;
 	}
 
