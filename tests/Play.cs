@@ -20,6 +20,8 @@ public abstract class Play : IDisposable
 		GameServer.serviceStatus = "yes";
 		GoogleIAB.answerPaidForTest(false);
 		Settings.remoteEditorActive = false;
+		AdMobAndroid.bannerCreated = false;
+		AdMobAndroid.bannerHidden = true;
 	}
 
 	public void Dispose() { Assert.Empty(Engine.errors); }
