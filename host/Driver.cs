@@ -8,6 +8,8 @@ public static class Driver
 	/// <summary>Registers the scenes and prefabs, loads the scene and runs its first frame.</summary>
 	public static void Start(string scene)
 	{
+		// The level editor's server is this machine.
+		Settings.levelEditorURL = "http://127.0.0.1/level_editor_microbe/p.php";
 		Scenes.Register();
 		Engine.LoadScene(scene);
 		Engine.Step();

@@ -7,9 +7,7 @@ public static class Program
 {
 	public static int Main(string[] args)
 	{
-		// The level editor is remote only when asked, and its address is this machine.
 		Settings.remoteEditorActive = Environment.GetEnvironmentVariable("MICROBE_REMOTE_EDITOR") == "1";
-		Settings.levelEditorURL = "http://127.0.0.1/level_editor_microbe/p.php";
 		Driver.Start(args.Length > 0 ? args[0] : "MainMenu");
 		string line;
 		while (!Engine.quit && (line = Console.ReadLine()) != null)
