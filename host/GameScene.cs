@@ -81,9 +81,6 @@ public static partial class Scenes
 	{
 		GameObject go = Make(name, parent);
 		go.AddComponent<UICheckbox>();
-		UIButtonMessage message = go.AddComponent<UIButtonMessage>();
-		message.target = target;
-		message.functionName = function;
-		return go;
+		return Message(go, target, function);
 	}
 }

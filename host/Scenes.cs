@@ -41,6 +41,11 @@ public static partial class Scenes
 	{
 		GameObject go = Make(name, parent, x, y);
 		go.AddComponent<UIButton>();
+		return Message(go, target, function);
+	}
+
+	static GameObject Message(GameObject go, GameObject target, string function)
+	{
 		UIButtonMessage message = go.AddComponent<UIButtonMessage>();
 		message.target = target;
 		message.functionName = function;

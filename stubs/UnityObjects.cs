@@ -236,28 +236,22 @@ namespace UnityEngine
 	{
 		public Vector3 size = new Vector3(1, 1, 1);
 		public bool enabled = true;
-		public Bounds bounds
+		public Bounds bounds { get { return Box(this, size); } }
+
+		/// <summary>The size times the object's world scale, centred on the object.</summary>
+		internal static Bounds Box(Component c, Vector3 size)
 		{
-			get
-			{
-				Vector3 s = Vector3.Scale(size, transform.lossyScale);
-				return new Bounds { center = transform.position, size = new Vector3(Math.Abs(s.x), Math.Abs(s.y), Math.Abs(s.z)) };
-			}
+			Vector3 s = Vector3.Scale(size, c.transform.lossyScale);
+			return new Bounds { center = c.transform.position, size = new Vector3(Math.Abs(s.x), Math.Abs(s.y), Math.Abs(s.z)) };
 		}
 	}
 
+	/// <summary>Draws nothing; its bounds are a box as a collider's are.</summary>
 	public class Renderer : Component
 	{
 		public Vector3 size = new Vector3(1, 1, 1);
 		public Material material { get; set; }
-		public Bounds bounds
-		{
-			get
-			{
-				Vector3 s = Vector3.Scale(size, transform.lossyScale);
-				return new Bounds { center = transform.position, size = new Vector3(Math.Abs(s.x), Math.Abs(s.y), Math.Abs(s.z)) };
-			}
-		}
+		public Bounds bounds { get { return Collider.Box(this, size); } }
 	}
 
 	public sealed class Rigidbody : Component
