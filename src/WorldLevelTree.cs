@@ -926,11 +926,11 @@ public partial class WorldLevelTree
 
 		world = 2;
 		levelParams = new Dictionary<string,object> ();
-		// The other six-hint level, with 16 and 12 each used twice. levelClickCount is 6 below.
-		levelParams.Add ("levelTips", new Dictionary<int, int> (){{0, 11},{1, 7},{2, 16},{3, 12},{4, 12},{5, 16}});
+		// A five-hint level, with 16 used twice. levelClickCount is 5 below.
+		levelParams.Add ("levelTips", new Dictionary<int, int> (){{0, 11},{1, 7},{2, 16},{3, 12},{4, 16}});
 		levelParams.Add ("levelFrom", new Dictionary<int, int> (){{0,4},{1,2},{2,2},{3,-1},{4,-1},{5,4},{6,6},{7,7},{8,6},{9,-1},{10,4},{11,7},{12,6},{13,3},{14,2},{15,4},{16,8},{17,3},{18,6},{19,-1},{20,8},{21,3},{22,6},{23,-1},{24,-1}});
 		levelParams.Add ("levelTo", new Dictionary<int, int> (){{0,4},{1,4},{2,2},{3,-1},{4,-1},{5,4},{6,8},{7,6},{8,2},{9,-1},{10,4},{11,8},{12,6},{13,7},{14,2},{15,3},{16,3},{17,7},{18,6},{19,-1},{20,3},{21,6},{22,6},{23,-1},{24,-1}});
-		levelParams.Add("levelClickCount",6);
+		levelParams.Add("levelClickCount",5);
 		levelParams.Add("hexaNum", 5);
 		levelParams.Add ("objectWidth", 8.000002f);
 		this.addLevelIntoWorld (world, levelParams);

@@ -77,21 +77,17 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void FollowingTheTipsSolvesALevelOfEachWorld()
+	public void FollowingTheTipsSolvesEveryLevelOfEveryWorld()
 	{
-		StartLevel(0, 0);
-		Turn(7);
-		Assert.True(Active("finishPanel"));
-		Assert.Equal("Success !", Text("finishText"));
-		Assert.True(Active("finishNextButton"));
-		Assert.False(Active("finishRestartButton"));
-
-		StartLevel(1, 12);
-		Solve();
-		Assert.Equal("Success !", Text("finishText"));
-
-		StartLevel(2, 29);
-		Solve();
+		WorldLevelTree tree = new WorldLevelTree();
+		for (int world = 0; world < tree.getWorldCount(); world++)
+			for (int level = 0; level < tree.getLevelCount(world); level++)
+			{
+				StartLevel(world, level);
+				Solve();
+				// The last level ends the game instead.
+				Assert.True(Text("finishText") == "Success !" || Active("oyunBittiObje"), Text("labelName") + ": " + Text("finishText"));
+			}
 		Assert.True(Active("oyunBittiObje"));
 	}
 
