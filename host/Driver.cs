@@ -78,18 +78,31 @@ public static class Driver
 
 	public static void Wait(float seconds) { Engine.Run(seconds); }
 
-	/// <summary>Every active label: its object's name and its text.</summary>
+	/// <summary>Every active label and text mesh: its parent/object and its text.</summary>
 	public static List<string> Labels()
 	{
 		List<string> found = new List<string>();
-		foreach (UILabel label in Object.FindAll<UILabel>())
-			found.Add((label.transform.parent != null ? label.transform.parent.name + "/" : "") + label.name + ": " + label.text.Replace("\n", " "));
+		foreach (UILabel label in Object.FindAll<UILabel>()) found.Add(Line(label, label.text));
+		foreach (TextMesh mesh in Object.FindAll<TextMesh>()) found.Add(Line(mesh, mesh.text));
 		return found;
 	}
 
+	static string Line(Component c, string text)
+	{
+		return (c.transform.parent != null ? c.transform.parent.name + "/" : "") + c.name + ": " + (text ?? "").Replace("\n", " ");
+	}
+
+	/// <summary>NAME, or PARENT/NAME as Labels prints it: active or not, and where.</summary>
 	public static string Show(string name)
 	{
-		GameObject found = Engine.Named(name);
+		int slash = name.LastIndexOf('/');
+		GameObject found = Engine.Named(name.Substring(slash + 1));
+		if (slash >= 0)
+		{
+			GameObject parent = Engine.Named(name.Substring(0, slash));
+			Transform child = parent == null ? null : parent.transform.Find(name.Substring(slash + 1));
+			found = child == null ? null : child.gameObject;
+		}
 		if (found == null) return name + ": not in the scene";
 		return name + (found.activeInHierarchy ? ": active" : ": not active") + " at " + found.transform.position;
 	}

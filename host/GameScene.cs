@@ -69,7 +69,8 @@ public static partial class Scenes
 		h.tutorial_Parmak.AddComponent<Renderer>();
 		h.parmak = Make("parmak", h.tutorial_Parmak);
 		h.parmakNoktasi = Make("parmakNoktasi", tutorial).transform;
-		h.tutorial_next_button = Make("tutorial_next_button", tutorial, active: false);
+		// Below the board, as on the device's screen.
+		h.tutorial_next_button = Make("tutorial_next_button", tutorial, 0, -40, active: false);
 		Make("nextBackground", h.tutorial_next_button);
 		Label("nextLabel", h.tutorial_next_button, "Next");
 		foreach (string name in new[] { "tutorial_on_balon", "tutorial_perde", "tutorial_ok_1", "tutorial_ok_2", "tutorial_ok_3", "tutorial_ok_4", "tutorial_balon_genis", "tutorial_balon" })

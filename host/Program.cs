@@ -35,7 +35,7 @@ public static class Program
 			case "wait": Driver.Wait(float.Parse(w[1], System.Globalization.CultureInfo.InvariantCulture)); break;
 			case "labels": foreach (string label in Driver.Labels()) Console.WriteLine(label); break;
 			case "prefs": foreach (var pref in PlayerPrefs.All()) Console.WriteLine(pref.Key + " = " + pref.Value); break;
-			case "show": Console.WriteLine(Driver.Show(w[1])); break;
+			case "show": Console.WriteLine(Driver.Show(string.Join(" ", w, 1, w.Length - 1))); break;
 			default: Console.WriteLine("? commands: click, tap, drag, key, choose, wait, labels, prefs, show"); break;
 		}
 	}

@@ -299,11 +299,11 @@ public class GameTests : Play
 		Assert.Contains("sort these", Text("tutorial_label"));
 		Assert.False(AdMobAndroid.bannerCreated && !AdMobAndroid.bannerHidden);
 		Vector3 before = Engine.Named("7").transform.position;
-		for (int press = 0; press < 3; press++) { Driver.Tap("StartPoint"); Driver.Wait(0.6f); }
+		for (int press = 0; press < 3; press++) { Assert.True(Driver.Tap("tutorial_next_button")); Driver.Wait(0.6f); }
 		Driver.Wait(1.5f);
 		Assert.NotEqual(before, Engine.Named("7").transform.position);
 		Assert.Contains("same", Text("tutorial_label"));
-		for (int press = 0; press < 8; press++) { Driver.Tap("StartPoint"); Driver.Wait(1.1f); }
+		for (int press = 0; press < 7; press++) { Assert.True(Driver.Tap("tutorial_next_button")); Driver.Wait(1.1f); }
 		Assert.Equal("Level 1", Text("labelName"));
 		Assert.False(Game.tutorialMode);
 		Turn(7);
