@@ -96,13 +96,9 @@ public static class Driver
 	public static string Show(string name)
 	{
 		int slash = name.LastIndexOf('/');
-		GameObject found = Engine.Named(name.Substring(slash + 1));
-		if (slash >= 0)
-		{
-			GameObject parent = Engine.Named(name.Substring(0, slash));
-			Transform child = parent == null ? null : parent.transform.Find(name.Substring(slash + 1));
-			found = child == null ? null : child.gameObject;
-		}
+		GameObject parent = slash < 0 ? null : Engine.Named(name.Substring(0, slash));
+		Transform child = parent == null ? null : parent.transform.Find(name.Substring(slash + 1));
+		GameObject found = slash < 0 ? Engine.Named(name) : child == null ? null : child.gameObject;
 		if (found == null) return name + ": not in the scene";
 		return name + (found.activeInHierarchy ? ": active" : ": not active") + " at " + found.transform.position;
 	}
