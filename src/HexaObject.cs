@@ -1396,7 +1396,7 @@ public class HexaObject : ScriptableObject
             startPointBuzz = tipsReferences[kimi];
 
         Vector3
-            direction = new Vector3(startPointBuzz.transform.position.x, startPointBuzz.transform.position.y, -100);
+            direction = new Vector3(0, 0, -100);
 
         if (Physics.Raycast(startPointBuzz.transform.position, direction, out hit))
         {

@@ -105,6 +105,7 @@ public class LevelCategorySelect : MonoBehaviour {
 		positionX = dragableObject.transform.position.x - startPosGap;
 		
 		objWidth = newObject.collider.bounds.size.x;
+		Destroy(newObject);
 		
 		
 		for(int i=0;i<smoothPositions.Count;i++){
@@ -246,6 +247,8 @@ public class LevelCategorySelect : MonoBehaviour {
 
 			dragStartPosition = clickPosition;
 			dragableStartupPos = dragableObject.transform.position;
+			// A new press ends the easing of the last release, so it does not pull against the drag.
+			isSmoothMove = false;
 			
 			
 			isDrag = true;
@@ -282,6 +285,10 @@ public class LevelCategorySelect : MonoBehaviour {
 						
 						 // objenin w 2.8 ,objwidthi 2.8 bunu hesapliyor arada%50 olursa gitsin mi gitmesin mi bilemiyor
 						float locationTry = ( objWidth*scaleFactor ) - System.Math.Abs(minDist);
+						// An item that has not passed the centre in the drag direction, or stands on it, is
+						// itself the one centred; past it, the next item in that direction is.
+						if(moveDirection == directionType.Right ? minDist >= 0 : minDist <= 0)
+							locationTry = System.Math.Abs(minDist);
 						
 						// This is the direction set by the last drag step past the dead zone. With
 						// any other value, the finish position is left unchanged.

@@ -301,7 +301,7 @@ public class MainControllerScript : MonoBehaviour
 	}
 	private IEnumerator LoadLevel()
 	{
-      Application.LoadLevelAsync("Game_e");
+      asyncProcess=Application.LoadLevelAsync("Game_e");
  
       yield return asyncProcess;
 	}
@@ -496,7 +496,9 @@ public class MainControllerScript : MonoBehaviour
 				SelectWorldContainer.SetActiveRecursively(false);
 	            SelectLevelContainer.SetActiveRecursively(true);
 				Resources.UnloadUnusedAssets();
-				// The caller must set totalLevelCount and totalPageCount before switching here.
+				// The caller must set totalLevelCount and totalPageCount before switching here. A world
+				// just chosen opens at its first page.
+				levelSelectCurrentPage=1;
 				showLevelButtons();
                 Invoke("gizle",0.3f);
                 System.GC.Collect();

@@ -1120,7 +1120,7 @@ public class hexa : MonoBehaviour {
 		}
 		
 		if (Application.platform == RuntimePlatform.Android) {
-			if (Input.GetKey (KeyCode.Escape)) {
+			if (Input.GetKeyDown (KeyCode.Escape)) {
 				UnityEngine.GameObject swl = UnityEngine.GameObject.Find ("StartPoint").gameObject;
 				UnityEngine.GameObject demoObject = UnityEngine.GameObject.Find ("DemoPoint").gameObject;
 				

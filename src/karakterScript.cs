@@ -281,7 +281,7 @@ public class karakterScript : MonoBehaviour
         float[] sure = new float[] { 1.9f, 0.4f, 2.0f, 4.0f, 2.5f, 4.0f, 5.0f, 7.5f };
 
 
-        suankigozAnimasyon = goz_animasyonlari[kimbu][Random.Range(0, goz_animasyonlari[kimbu].Count - 1)];
+        suankigozAnimasyon = goz_animasyonlari[kimbu][Random.Range(0, goz_animasyonlari[kimbu].Count)];
 
 
 
@@ -298,7 +298,7 @@ public class karakterScript : MonoBehaviour
     {
         if (animasyonlarCalissin)
         {
-            suankivucutAnimasyon = vucut_animasyonlari[kimbu][Random.Range(0, vucut_animasyonlari[kimbu].Count - 1)];
+            suankivucutAnimasyon = vucut_animasyonlari[kimbu][Random.Range(0, vucut_animasyonlari[kimbu].Count)];
             vucutAnimasyon.Play(vucutAnimasyon.GetClipIdByName(suankivucutAnimasyon));
             // This is an int overload, so the next body clip comes after a whole 1 to 4 s.
             Invoke("vucutAnimasyonDegistir", Random.Range(1, 5));
@@ -307,7 +307,7 @@ public class karakterScript : MonoBehaviour
 
     void kapakAnimasyonDegistir()
     {
-        int r = Random.Range(0, 10);
+        int r = Random.Range(1, 11);
         if (r == 10)
         {
             animasyon("uyu");
@@ -347,25 +347,25 @@ public class karakterScript : MonoBehaviour
         if (durum.Equals("uyu"))
         {
             kapak("kapak_tam");
-            agizi(uyu_kurallari[Random.Range(0, uyu_kurallari.Keys.Count - 1)]);
+            agizi(uyu_kurallari[Random.Range(0, uyu_kurallari.Keys.Count)]);
         }
 
         if (durum.Equals("normal"))
         {
             kapak("kapak_yarim");
-            agizi(normal_kurallari[Random.Range(0, normal_kurallari.Keys.Count - 1)]);
+            agizi(normal_kurallari[Random.Range(0, normal_kurallari.Keys.Count)]);
         }
 
         if (durum.Equals("kizgin"))
         {
             kapak("kapak_kizgin");
-            agizi(kizgin_kurallari[Random.Range(0, kizgin_kurallari.Keys.Count - 1)]);
+            agizi(kizgin_kurallari[Random.Range(0, kizgin_kurallari.Keys.Count)]);
         }
 
         if (durum.Equals("uykulu"))
         {
             kapak("kapak_yarim");
-            agizi(uykulu_kurallari[Random.Range(0, uykulu_kurallari.Keys.Count - 1)]);
+            agizi(uykulu_kurallari[Random.Range(0, uykulu_kurallari.Keys.Count)]);
         }
 
         Invoke("reAonim", sure);

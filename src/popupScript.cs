@@ -56,13 +56,13 @@ public class popupScript : MonoBehaviour {
 				  JSONObject info = new JSONObject(www.text); 
 				  fillUsers(info);
 				  
-				   Loading.gizle();
               } else {
                   Debug.Log("Secure Error");
               }                
         }else {
             Debug.Log("No Connection !");         
         }      
+		Loading.gizle();
 	}
 	// Update is called once per frame
 	void Update () {

@@ -79,6 +79,8 @@ public class slideWithMangController : MonoBehaviour {
 		if(Input.GetMouseButtonDown(0))
 		{
 			if(isclickable){
+				// A new press starts without the speed samples of the last drag.
+				coordXs.Clear();
 				dragStartPos = Input.mousePosition;
 				objectStartPos	= cam.WorldToScreenPoint(transform.position);
 				draging = true;

@@ -155,6 +155,11 @@ public class GameTests : Play
 		Assert.True(board.clickIsTrue(board.buzz(6)));
 		Turn(board.buzz(12));
 		Assert.Equal(1, board.trueClickIndex);
+
+		// The ray goes straight down from the cell wherever the board stands.
+		int onSix = board.buzz(6);
+		Engine.Named("StartPoint").transform.position += new Vector3(300, 200, 0);
+		Assert.Equal(onSix, board.buzz(6));
 	}
 
 	[Fact]

@@ -164,6 +164,22 @@ public class MainMenuTests : Play
 		Driver.Wait(1);
 		Assert.True(Active("SelectWorldContainer"));
 		Assert.False(Active("SelectLevelContainer"));
+
+		// A tap after a fast drag is not thrown by that drag's speed.
+		PlayerPrefs.SetInt("world_1", 1);
+		Driver.Start("MainMenu");
+		Driver.Click("PlayButton");
+		Driver.Wait(0.5f);
+		Driver.Drag("World_1", 12000);
+		Driver.Wait(1);
+		Driver.Click("BackButton");
+		Driver.Wait(0.5f);
+		Driver.Click("sliderButton");
+		Driver.Wait(1);
+		Driver.Tap("World_2");
+		Driver.Wait(1);
+		Assert.True(Active("SelectLevelContainer"));
+		Assert.Equal(1, PlayerPrefs.GetInt("selectedWorld"));
 	}
 
 	[Fact]
@@ -228,6 +244,14 @@ public class MainMenuTests : Play
 		Driver.Wait(0.1f);
 		Assert.True(Active("level_0"));
 		Assert.False(Active("level_15"));
+
+		// Another world choice starts again at its first page.
+		Driver.Wait(0.4f);
+		Driver.Click("Next");
+		Driver.Click("BackButton");
+		Driver.Click("World_1");
+		Assert.True(Active("level_0"));
+		Assert.False(Active("Prev"));
 	}
 
 	[Fact]

@@ -30,6 +30,15 @@ public class OtherScenesTests : Play
 		Driver.Drag("category_1", -100);
 		Driver.Wait(1.5f);
 		Assert.Equal(0f, Engine.Named("category_1").transform.position.x, 0);
+		Driver.Drag("category_1", 500);
+		Driver.Wait(1.5f);
+		Assert.Equal(Strip.rightLimit, Engine.Named("categories").transform.position.x);
+
+		// The nearest item has not reached the centre yet: it is the one centred.
+		Driver.Start("LevelCategorySelect");
+		Driver.Drag("category_0", -25);
+		Driver.Wait(1.5f);
+		Assert.Equal(0f, Engine.Named("category_0").transform.position.x, 0);
 	}
 
 	[Fact]
@@ -77,6 +86,14 @@ public class OtherScenesTests : Play
 		Assert.False(Active("Drop-down List"));
 		Assert.True(Active("editorCamera"));
 		Assert.True(Active("editorPanel"));
+
+		// A failed request hides the loading overlay too.
+		Engine.Reset();
+		Scenes.Register();
+		Settings.levelEditorURL = "http://127.0.0.1/level_editor_microbe/missing.php";
+		Engine.LoadScene("LevelEditor");
+		Driver.Wait(0.1f);
+		Assert.False(Active("Loading"));
 	}
 
 	[Fact]
