@@ -111,7 +111,7 @@ public class LevelSelect : MonoBehaviour {
 			xobj.transform.name = "levelObject_"+i;
 			levelObjects.Add(xobj);
 			// Starts are staggered 0.1 s apart after 0.2 s, so item 3 starts at 0.5 s.
-			StartCoroutine(AnimationChain(0.2f + (float)i*0.1f,i));
+			StartCoroutine(AnimationChain(0.2f + i*0.1f,i));
 			
 		}
 		

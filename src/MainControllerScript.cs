@@ -591,7 +591,7 @@ public class MainControllerScript : MonoBehaviour
 				selectedWorld=0;
 				totalLevelCount=worldObject.getLevelCount(selectedWorld);
 				// Pages are rounded up. 32 levels make 3 pages, and 0 levels make 0 pages.
-				totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/(float) perPage);
+				totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/perPage);
 				worldObject.setSelectedWorld(0);
 				switchDisplayMode(displayMode.SelectLevel);
 			}
@@ -605,7 +605,7 @@ public class MainControllerScript : MonoBehaviour
 					selectedWorld=1;
 					
 					totalLevelCount=worldObject.getLevelCount(selectedWorld);
-					totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/(float) perPage);
+					totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/perPage);
 					
 					worldObject.setSelectedWorld(1);
 					switchDisplayMode(displayMode.SelectLevel);
@@ -619,7 +619,7 @@ public class MainControllerScript : MonoBehaviour
 					Loading.goster();
 					selectedWorld=2;
 					totalLevelCount=worldObject.getLevelCount(selectedWorld);
-					totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/(float) perPage);
+					totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/perPage);
 					worldObject.setSelectedWorld(2);
 					switchDisplayMode(displayMode.SelectLevel);
 				}
@@ -641,7 +641,7 @@ public class MainControllerScript : MonoBehaviour
 				levelSelectLocked=true;
 				selectedWorld=which;
 				totalLevelCount=worldObject.getLevelCount(selectedWorld);
-				totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/(float) perPage);
+				totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/perPage);
 				worldObject.setSelectedWorld(which);
 				switchDisplayMode(displayMode.SelectLevel);
 				Invoke("unlockLevelSelect",0.9f);

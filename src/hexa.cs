@@ -429,8 +429,8 @@ public class hexa : MonoBehaviour {
 	{
 		if(e.parms!= null){
 						
-			float iVar = float.Parse(((object[])e.parms)[0].ToString(), System.Globalization.CultureInfo.InvariantCulture);
-			GameObject rakam = (GameObject)((object[])e.parms)[1];
+			float iVar = float.Parse(e.parms[0].ToString(), System.Globalization.CultureInfo.InvariantCulture);
+			GameObject rakam = (GameObject)e.parms[1];
 			if(iVar<0.1f)
 			{
 				Destroy(rakam.transform.gameObject);
@@ -699,7 +699,7 @@ public class hexa : MonoBehaviour {
 		}
 		
 		if ( tutorialState == eTutorialState.phase_1 ) {
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_1;
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_1;
 			
 			tutorial_ok_1.SetActiveRecursively(false);
 			tutorial_ok_2.SetActiveRecursively(true);
@@ -718,7 +718,7 @@ public class hexa : MonoBehaviour {
 		
 		if ( tutorialState == eTutorialState.phase_2 ) {
 			// IN THE SAME ORDER
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_2;
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_2;
 			
 			tutorial_ok_1.SetActiveRecursively(true);
 			tutorial_ok_2.SetActiveRecursively(false);
@@ -744,7 +744,7 @@ public class hexa : MonoBehaviour {
 			GameObject swl = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
 			UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(swl.transform.position.x, swl.transform.position.y, 7.525723f);
 			tutorial_label.transform.localPosition = new Vector3(-160.5647f, 382.3632f, -32.845f);
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_3;
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_3;
 			
 			tutorial_ok_1.SetActiveRecursively(false);
 			tutorial_ok_2.SetActiveRecursively(false);
@@ -779,7 +779,7 @@ public class hexa : MonoBehaviour {
 			tutorial_balon.SetActiveRecursively(true);
 			tutorial_balon.transform.localPosition = new Vector3(-161.2277f, 405.918f);
 			tutorial_label.transform.localPosition = new Vector3(-148.6086f, 387.7695f, -293.0001f);
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_4;
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_4;
 			tutorial_label.transform.localScale = new Vector3(41.28337f, 41.28337f, 1.0f);
 			// Ana alana alt ve sağda birse olsun
 			
@@ -814,7 +814,7 @@ public class hexa : MonoBehaviour {
 			
 			
 			tutorial_label.SetActiveRecursively(true);
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_4;
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_4;
 			tutorial_label.transform.localPosition = new Vector3(-932.2924f, -13.61017f, -32.845f);
 			tutorial_label.transform.localScale = new Vector3(36.92277f, 36.92277f, 1.0f);
 			
@@ -838,15 +838,15 @@ public class hexa : MonoBehaviour {
 		
 		if (tutorialState == eTutorialState.phase_7) {
 			// burası ana menü için
-			((GameObject)GameObject.Find ("ok_sol")).transform.localPosition = new Vector3(0.7331359f, -279.6361f, 0f);
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_5;
+			GameObject.Find ("ok_sol").transform.localPosition = new Vector3(0.7331359f, -279.6361f, 0f);
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_5;
 			// soldaki ok çıkıp
 			
 			
 		}
 		if (tutorialState == eTutorialState.phase_8) {
 			ok_sag.SetActiveRecursively(false);
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_6;
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_6;
 			// soldaki ok çıkıp
 			ok_sol.transform.localPosition = new Vector3(-7.648621f, -196.8625f, 0f);
 			
@@ -854,7 +854,7 @@ public class hexa : MonoBehaviour {
 		if (tutorialState == eTutorialState.phase_9) {
 			ok_sol.SetActiveRecursively(false);
 			ok_sag.SetActiveRecursively(true);
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_7;
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_7;
 			// soldaki ok çıkıp
 			ok_sag.transform.localPosition = new Vector3(-203.3146f, -195.1299f, -156.3536f);
 			
@@ -863,7 +863,7 @@ public class hexa : MonoBehaviour {
 		if (tutorialState == eTutorialState.phase_10) {
 			ok_sag.SetActiveRecursively(false);
 			ok_sol.SetActiveRecursively(true);
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_8;
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_8;
 			// soldaki ok çıkıp
 			ok_sol.transform.localPosition =  new Vector3(-172.8285f, -985.9959f, -156.3535f);
 			
@@ -873,7 +873,7 @@ public class hexa : MonoBehaviour {
 		if (tutorialState == eTutorialState.phase_11) {
 			ok_sol.SetActiveRecursively(false);
 			ok_sag.SetActiveRecursively(true);
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_9;
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_9;
 			// soldaki ok çıkıp
 			ok_sag.transform.localPosition =  new Vector3(168.8893f, -985.9959f, -156.3535f);
 			
@@ -886,8 +886,8 @@ public class hexa : MonoBehaviour {
 			ok_sag.SetActiveRecursively(false);
 			
 			menuContainer.SetActiveRecursively(false);
-			((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = tutorial_text_10;
-			((UILabel)tutorial_next_button.transform.GetChild(1).GetComponent(typeof(UILabel))).text = "Start";
+			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_10;
+			tutorial_next_button.transform.GetChild(1).GetComponent<UILabel>().text = "Start";
 			ok_sag.transform.localPosition =  new Vector3(155.094f, -921.2334f, 0.0f);
 			
 			UnityEngine.GameObject.Find ("altSagYuvarlak").gameObject.SetActiveRecursively (false);
@@ -918,8 +918,8 @@ public class hexa : MonoBehaviour {
 			tutorial_perde.SetActiveRecursively(false);
 			tutorialMode = false;
 			
-			((UICamera)menuCamera.transform.GetComponent(typeof(UICamera))).useMouse = true;
-			((UICamera)menuCamera.transform.GetComponent(typeof(UICamera))).useTouch = true;
+			menuCamera.transform.GetComponent<UICamera>().useMouse = true;
+			menuCamera.transform.GetComponent<UICamera>().useTouch = true;
 			tutorial_next_button.SetActiveRecursively(false);
 			
 			loadLevel(worldObject.getSelectedWorld(),worldObject.getSelectedLevel(),tutorialMode);
@@ -1058,10 +1058,10 @@ public class hexa : MonoBehaviour {
 	
 	void worldUnlockedIn()
 	{
-		((UICamera)menuCamera.transform.GetComponent(typeof(UICamera))).useMouse = false;
-		((UICamera)menuCamera.transform.GetComponent(typeof(UICamera))).useTouch = false;
+		menuCamera.transform.GetComponent<UICamera>().useMouse = false;
+		menuCamera.transform.GetComponent<UICamera>().useTouch = false;
 		
-		((UILabel)tutorial_label.transform.GetComponent (typeof(UILabel))).text = "World Unlocked";
+		tutorial_label.transform.GetComponent<UILabel>().text = "World Unlocked";
 		
 		tutorial_balon_genis.transform.localScale = new Vector3(855.9718f, 215.7659f, 1.0f);
 		tutorial_balon_genis.transform.localPosition = new Vector3(-0.003662109f, 782.8981f, 0.0f);
@@ -1094,8 +1094,8 @@ public class hexa : MonoBehaviour {
 	
 	void worldUnlockedOut()
 	{
-		((UICamera)menuCamera.transform.GetComponent(typeof(UICamera))).useMouse = true;
-		((UICamera)menuCamera.transform.GetComponent(typeof(UICamera))).useTouch = true;
+		menuCamera.transform.GetComponent<UICamera>().useMouse = true;
+		menuCamera.transform.GetComponent<UICamera>().useTouch = true;
 		
 		
 		tableActive = true;
@@ -1371,10 +1371,10 @@ public class hexa : MonoBehaviour {
 			}
 
 			if(bu.transform.name.Equals("finishNextButton")){
-				((UIButtonMessage)backButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = true;
-				((UIButtonMessage)settingsButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = true;
-				((UIButtonMessage)restartButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = true;
-				((UIButtonMessage)tipButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = true;
+				backButton.transform.GetComponent<UIButtonMessage>().enabled = true;
+				settingsButton.transform.GetComponent<UIButtonMessage>().enabled = true;
+				restartButton.transform.GetComponent<UIButtonMessage>().enabled = true;
+				tipButton.transform.GetComponent<UIButtonMessage>().enabled = true;
 				
 				if (!hexaMain.turning) {
 					
@@ -1386,10 +1386,10 @@ public class hexa : MonoBehaviour {
 			}
 
 			if(bu.transform.name.Equals("finishRestartButton")){
-				((UIButtonMessage)backButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = true;
-				((UIButtonMessage)settingsButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = true;
-				((UIButtonMessage)restartButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = true;
-				((UIButtonMessage)tipButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = true;
+				backButton.transform.GetComponent<UIButtonMessage>().enabled = true;
+				settingsButton.transform.GetComponent<UIButtonMessage>().enabled = true;
+				restartButton.transform.GetComponent<UIButtonMessage>().enabled = true;
+				tipButton.transform.GetComponent<UIButtonMessage>().enabled = true;
 				
 				finishPanel.SetActiveRecursively(false);
 				hexaMain.gameRestart();
@@ -1473,17 +1473,17 @@ public class hexa : MonoBehaviour {
 		Vector3 v = new Vector3(12.84169f,12.84169f,12.84169f);
 		
 		
-		((UIButtonMessage)backButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = false;
-		((UIButtonMessage)settingsButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = false;
-		((UIButtonMessage)restartButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = false;
-		((UIButtonMessage)tipButton.transform.GetComponent (typeof(UIButtonMessage))).enabled = false;
+		backButton.transform.GetComponent<UIButtonMessage>().enabled = false;
+		settingsButton.transform.GetComponent<UIButtonMessage>().enabled = false;
+		restartButton.transform.GetComponent<UIButtonMessage>().enabled = false;
+		tipButton.transform.GetComponent<UIButtonMessage>().enabled = false;
 		
 		finishPanel.SetActiveRecursively(true);
 		finishButtonRestart.SetActiveRecursively(false);
 		finishButtonNext.SetActiveRecursively(false);
 		if(success){
 			gameStatus=true;
-			((UILabel)finishText.transform.GetComponent (typeof(UILabel))).text = "Success !";
+			finishText.transform.GetComponent<UILabel>().text = "Success !";
 			finishButtonNext.SetActiveRecursively(true);
 			if (PlayerPrefs.GetInt("publicSes",0)==1) {
 				this.transform.audio.PlayOneShot (sessuccess);
@@ -1497,7 +1497,7 @@ public class hexa : MonoBehaviour {
 			}else{
 				ChartBoostAndroid.cacheInterstitial();
 			}
-			((UILabel)finishText.transform.GetComponent (typeof(UILabel))).text = "Fail !";			
+			finishText.transform.GetComponent<UILabel>().text = "Fail !";			
 			finishButtonRestart.SetActiveRecursively(true);
 
 			mainSound.transform.audio.volume = 0.4f;
