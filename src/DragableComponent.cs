@@ -12,8 +12,7 @@ public class DragableComponent : MonoBehaviour {
 		if(Input.GetMouseButtonDown(0))
 		{
 			RaycastHit hit = new RaycastHit();
-			Ray ray = new Ray();
-			ray = GameObject.Find("Camera").GetComponent<Camera>().ScreenPointToRay(Input.mousePosition);
+			Ray ray = GameObject.Find("Camera").GetComponent<Camera>().ScreenPointToRay(Input.mousePosition);
 			// The first raycast only supplies the logged name, which is empty when nothing is hit
 			// within 4444 units.
 			Physics.Raycast(ray,out hit,4444);

@@ -159,8 +159,6 @@ public class HexaObject : ScriptableObject
         startPointReference = (GameObject)levelDetails["startObject"];
         isTemp = (bool)levelDetails["isTemp"];
 
-        isTemp = (bool)levelDetails["isTemp"];
-
         // Swaps levelFrom and levelTo in the caller's shared dictionary after this instance has
         // already read them, so only later readers of levelDetails see the swap. Each side gets
         // its own copy.
@@ -177,7 +175,7 @@ public class HexaObject : ScriptableObject
         }
         else
         {
-            ((GameObject)levelDetails["startObject"]).transform.localScale = new Vector3(2.101628f, 2.101628f, 2.101628f);
+            startPointReference.transform.localScale = new Vector3(2.101628f, 2.101628f, 2.101628f);
         }
         objectWidth = (float)levelDetails["objectWidth"];
         hexaCenterObjectCount = (int)levelDetails["hexaNum"];
@@ -255,13 +253,11 @@ public class HexaObject : ScriptableObject
 
         displayIt();
 
-        GameObject
-            objectReference = (GameObject)levelDetails["startObject"];
         this.levelDetails = levelDetails;
 
         if (isTemp == true)
         {
-            objectReference.transform.localScale = new Vector3(2.527238f, 2.527238f, 2.527238f);
+            startPointReference.transform.localScale = new Vector3(2.527238f, 2.527238f, 2.527238f);
         }
         else
         {
@@ -278,14 +274,12 @@ public class HexaObject : ScriptableObject
         if (!tutorialMode)
         {
             levelGenerate();
-            Dictionary<int, int>
-                CurrentLevel = currentLevelSequence;
             bool
                 TrueLevel = true;
 
 
 
-            foreach (KeyValuePair<int, int> rast in CurrentLevel)
+            foreach (KeyValuePair<int, int> rast in currentLevelSequence)
             {
                 // levelTo must hold every key of the sequence, padding -1 entries included, or the
                 // indexer throws.
@@ -453,9 +447,9 @@ public class HexaObject : ScriptableObject
         Dictionary<string, string>
             _gl = new Dictionary<string, string>();
 
-        _gl.Add("levelFrom", strs.ToString());
-        _gl.Add("levelTo", strsTo.ToString());
-        _gl.Add("levelString", strsLevelBased.ToString());
+        _gl.Add("levelFrom", strs);
+        _gl.Add("levelTo", strsTo);
+        _gl.Add("levelString", strsLevelBased);
 
         return _gl;
     }
@@ -540,9 +534,6 @@ public class HexaObject : ScriptableObject
             Dictionary<float, int>
                 orientationPoints = new Dictionary<float, int>();
 
-            _xList.Clear();
-            orientationPoints.Clear();
-
             foreach (int xRow in rows[oneRow])
             {
 
@@ -586,7 +577,6 @@ public class HexaObject : ScriptableObject
         GameObject item = itemSlotTable[p].item;
 
         Dictionary<int, int> neighborSlot = new Dictionary<int, int>();
-        neighborSlot.Clear();
         foreach (itemSlot itl in itemSlotTable)
         {
             if (itl.status)

@@ -375,8 +375,7 @@ public class MainControllerScript : MonoBehaviour
 				// levelMustBeStarted parses the index after the underscore, so this name format
 				// must stay as it is.
 				beher.transform.name="level_"+k2.ToString();
-				Dictionary<string, bool> levelSelectButtonOptions=new Dictionary<string, bool>();
-				levelSelectButtonOptions=worldObject.getLevelShowParams(worldObject.getSelectedWorld(),k2);
+				Dictionary<string, bool> levelSelectButtonOptions=worldObject.getLevelShowParams(worldObject.getSelectedWorld(),k2);
 				int preInt=worldObject.getLevelRealNumber(worldObject.getSelectedWorld(),k2);
 				if (levelSelectButtonOptions["lockFlag"]){
 					beher.transform.GetComponent<UIButton>().enabled=false;

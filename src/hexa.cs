@@ -233,8 +233,7 @@ public class hexa : MonoBehaviour {
 			worldObject.setSelectedWorld(w);
 			worldObject.setSelectedLevel(l);
 			
-			WorldLevelTree.levelObject b = new WorldLevelTree.levelObject ();
-			b = worldObject.getLevel (w, l,tutorialMode);
+			WorldLevelTree.levelObject b = worldObject.getLevel (w, l,tutorialMode);
 
 			if(tutorialMode)
 				labelName.GetComponent<UILabel>().text = "Tutorial";
@@ -1305,9 +1304,9 @@ public class hexa : MonoBehaviour {
 					if (hexaMain.trueClickIndex == hexaMain.clickCounter) {
 						hexaMain.tipsAnim (simit);
 						tableActive = false;
-						GameObject fakeInstanceJem = (GameObject)Instantiate(tipCount, new Vector3(tipCount.transform.position.x, tipCount.transform.position.y, tipCount.transform.position.z), tipCount.transform.rotation );
+						GameObject fakeInstanceJem = (GameObject)Instantiate(tipCount, tipCount.transform.position, tipCount.transform.rotation );
 						fakeInstanceJem.transform.parent = tipCount.transform.parent.transform.parent;
-						fakeInstanceJem.transform.localScale = new Vector3(tipCount.transform.localScale.x, tipCount.transform.localScale.y, tipCount.transform.localScale.z);
+						fakeInstanceJem.transform.localScale = tipCount.transform.localScale;
 						Sequence mySequence = new Sequence(new SequenceParms());
 						mySequence.Append(HOTween.To(fakeInstanceJem.transform, 0.5f, new TweenParms()
 							.Prop("position", tipRefStart.transform.position)

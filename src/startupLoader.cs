@@ -18,12 +18,7 @@ public class startupLoader : MonoBehaviour {
 	
 	private void noktaarttir(){
 		if(nokta < 3){
-			string eklenecek = "";
-			for(int i=0;i<=4;i++){
-				
-			}
-			eklenecek+=" .";
-			noktasayaci.text=noktasayaci.text+=" .";
+			noktasayaci.text+=" .";
 			nokta++;
 		}else{
 			main.transform.gameObject.SetActiveRecursively(false);
