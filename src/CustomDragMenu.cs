@@ -69,7 +69,7 @@ public class CustomDragMenu : MonoBehaviour
 	{
 		Debug.Log("drag it");
 	}
-	public void ortalasin(GameObject ereoa)
+	public void ortalasin(GameObject world)
 	{
 		dragDisable();
 		// This local list hides the buttons field and always holds World_1, World_2 and World_3 in
@@ -90,15 +90,15 @@ public class CustomDragMenu : MonoBehaviour
 		print ("ortalansin");
 		for (int i=0;i<buttons.Count;i++)
 		{
-			HOTween.To(buttons[i].transform,0.5f,new TweenParms().Prop ("localPosition", hedefler[ereoa.transform.name][i]));
+			HOTween.To(buttons[i].transform,0.5f,new TweenParms().Prop ("localPosition", hedefler[world.transform.name][i]));
 		}
 
 	}
-	public void gitsin(GameObject ereoa)
+	public void gitsin(GameObject world)
 	{
 		dragDisable();
 				// Dragging stays off until the glide to the world origin completes.
-				HOTween.To(ereoa.transform,0.5f,new TweenParms().Prop("position", Vector3.zero).OnComplete(dragEnable));
+				HOTween.To(world.transform,0.5f,new TweenParms().Prop("position", Vector3.zero).OnComplete(dragEnable));
 	}
 	public void kaydir ()
 	{

@@ -179,36 +179,37 @@ public class HexaObject : ScriptableObject
         }
         objectWidth = (float)levelDetails["objectWidth"];
         hexaCenterObjectCount = (int)levelDetails["hexaNum"];
-        // crt is the cell count of a hexagon with hdd cells per side. For hexaNum 5: hdd is 3, crt
-        // is 27 − 8 = 19, and the loop below builds row lengths 3, 4, 5, 4, 3.
+        // cellsLeft starts as the cell count of a hexagon with sideLength cells per side. For hexaNum
+        // 5: sideLength is 3, cellsLeft is 27 − 8 = 19, and the loop below builds row lengths 3, 4,
+        // 5, 4, 3.
         int
-            hms = hexaCenterObjectCount,
-            hdd = ((hexaCenterObjectCount + 1) / 2),
-            crt = Convert.ToInt32(Math.Pow(hdd, 3) - Math.Pow(hdd - 1, 3));
+            rowLength = hexaCenterObjectCount,
+            sideLength = ((hexaCenterObjectCount + 1) / 2),
+            cellsLeft = Convert.ToInt32(Math.Pow(sideLength, 3) - Math.Pow(sideLength - 1, 3));
 
         smartSlotIndex = new int[hexaCenterObjectCount, hexaCenterObjectCount];
 
-        tmpList.Add(hms);
+        tmpList.Add(rowLength);
 
 
-        crt -= hms;
+        cellsLeft -= rowLength;
         // Holds one length per row above the middle, so a hexaNum above 21 would overrun its 10
         // entries.
         slotObjectRowCount = new int[10];
 
-        int bbs = 0;
+        int rowIndex = 0;
 
-        while (crt > 0)
+        while (cellsLeft > 0)
         {
-            hms--;
+            rowLength--;
 
 
 
-            tmpList.Add(hms);
-            tmpList.Insert(0, hms);
-            slotObjectRowCount[bbs] = hms;
-            crt -= hms * 2;
-            bbs++;
+            tmpList.Add(rowLength);
+            tmpList.Insert(0, rowLength);
+            slotObjectRowCount[rowIndex] = rowLength;
+            cellsLeft -= rowLength * 2;
+            rowIndex++;
 
 
         }
@@ -547,9 +548,9 @@ public class HexaObject : ScriptableObject
 
             int _rowSequence = 0;
 
-            foreach (float baby in _xList)
+            foreach (float xPosition in _xList)
             {
-                currentLevelSequence.Add(_actualStep, itemSlotTable[orientationPoints[baby]].itemType);
+                currentLevelSequence.Add(_actualStep, itemSlotTable[orientationPoints[xPosition]].itemType);
                 _rowSequence++;
                 _actualStep++;
             }
@@ -1059,9 +1060,9 @@ public class HexaObject : ScriptableObject
                         tipsData.Add(eleman);
                     }
 
-                    foreach (int dsds in itemSlotTable[eleman].itemNeighbor)
+                    foreach (int neighbor in itemSlotTable[eleman].itemNeighbor)
                     {
-                        orginNeigborsIndex[i] = dsds;
+                        orginNeigborsIndex[i] = neighbor;
                         i++;
                     }
 

@@ -626,19 +626,19 @@ public class hexa : MonoBehaviour {
 	void demopointarkaya()
 	{
 		// demo
-		UnityEngine.GameObject swl = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
+		UnityEngine.GameObject altSagYuvarlaksari = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
 		UnityEngine.GameObject demoObject = UnityEngine.GameObject.Find ("DemoPoint").gameObject;
 		
-		UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(swl.transform.position.x, swl.transform.position.y, 19.54012f);
+		UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(altSagYuvarlaksari.transform.position.x, altSagYuvarlaksari.transform.position.y, 19.54012f);
 		UnityEngine.GameObject.Find("DemoPoint").transform.localPosition = new Vector3(demoObject.transform.position.x, demoObject.transform.position.y, 7.447697f);
 	}
 	void demopointone()
 	{
 		
-			UnityEngine.GameObject swl = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
+			UnityEngine.GameObject altSagYuvarlaksari = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
 		UnityEngine.GameObject demoObject = UnityEngine.GameObject.Find ("DemoPoint").gameObject;
 		
-		UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(swl.transform.position.x, swl.transform.position.y, 7.525723f);
+		UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(altSagYuvarlaksari.transform.position.x, altSagYuvarlaksari.transform.position.y, 7.525723f);
 		UnityEngine.GameObject.Find("DemoPoint").transform.position = new Vector3(demoObject.transform.position.x, demoObject.transform.position.y, -4.958792f);
 	}
 	
@@ -722,9 +722,9 @@ public class hexa : MonoBehaviour {
 			tutorial_ok_1.SetActiveRecursively(true);
 			tutorial_ok_2.SetActiveRecursively(false);
 			
-			GameObject swl = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
+			GameObject altSagYuvarlaksari = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
 			demopointone();
-			UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(swl.transform.position.x, swl.transform.position.y, 7.525723f);
+			UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(altSagYuvarlaksari.transform.position.x, altSagYuvarlaksari.transform.position.y, 7.525723f);
 			
 			// perde aktif edildiğinde arka olsun
 			
@@ -740,8 +740,8 @@ public class hexa : MonoBehaviour {
 			// demopoint back
 			// demopoint to first position
 			
-			GameObject swl = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
-			UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(swl.transform.position.x, swl.transform.position.y, 7.525723f);
+			GameObject altSagYuvarlaksari = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
+			UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(altSagYuvarlaksari.transform.position.x, altSagYuvarlaksari.transform.position.y, 7.525723f);
 			tutorial_label.transform.localPosition = new Vector3(-160.5647f, 382.3632f, -32.845f);
 			tutorial_label.transform.GetComponent<UILabel>().text = tutorial_text_3;
 			
@@ -783,8 +783,8 @@ public class hexa : MonoBehaviour {
 			// Ana alana alt ve sağda birse olsun
 			
 			
-			GameObject swl = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
-			UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(swl.transform.position.x, swl.transform.position.y, 7.525723f);
+			GameObject altSagYuvarlaksari = UnityEngine.GameObject.Find("altSagYuvarlaksari").gameObject;
+			UnityEngine.GameObject.Find("altSagYuvarlaksari").transform.position = new Vector3(altSagYuvarlaksari.transform.position.x, altSagYuvarlaksari.transform.position.y, 7.525723f);
 			
 			tutorial_ok_3.SetActiveRecursively(true);
 			tutorial_ok_4.SetActiveRecursively(true);
@@ -1120,7 +1120,7 @@ public class hexa : MonoBehaviour {
 		
 		if (Application.platform == RuntimePlatform.Android) {
 			if (Input.GetKeyDown (KeyCode.Escape)) {
-				UnityEngine.GameObject swl = UnityEngine.GameObject.Find ("StartPoint").gameObject;
+				UnityEngine.GameObject startObject = UnityEngine.GameObject.Find ("StartPoint").gameObject;
 				UnityEngine.GameObject demoObject = UnityEngine.GameObject.Find ("DemoPoint").gameObject;
 				
 				if (simit.transform.gameObject.active) {
@@ -1129,7 +1129,7 @@ public class hexa : MonoBehaviour {
 				
 				
 				
-				Transform[] children = swl.transform.GetComponentsInChildren<Transform> ();
+				Transform[] children = startObject.transform.GetComponentsInChildren<Transform> ();
 				foreach (Transform child in children) {
 					if (!child.name.Equals ("StartPoint")) {
 						Destroy (child.transform.gameObject);
@@ -1203,9 +1203,9 @@ public class hexa : MonoBehaviour {
 			simit.transform.gameObject.SetActiveRecursively (false);
 		}
 		
-		Transform swl = GameObject.Find ("StartPoint").transform;
+		Transform startObject = GameObject.Find ("StartPoint").transform;
 		
-		foreach (Transform child in swl) {
+		foreach (Transform child in startObject) {
 			Destroy (child.transform.gameObject );
 		}
 		
