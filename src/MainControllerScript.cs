@@ -101,14 +101,14 @@ public class MainControllerScript : MonoBehaviour
 	
 	private void CheckService(){
 		WWWForm request = new WWWForm();
-        request.AddField("game_code", "microbe");
-        request.AddField("version", 2);
+        request.AddField("game_code", Options.gameCode);
+        request.AddField("version", Options.gameVersionCode);
         request.AddField("platform", Application.platform.ToString());
         request.AddField("lang", Application.systemLanguage.ToString());
         request.AddField("device_id", SystemInfo.deviceUniqueIdentifier);
         request.AddField("old", PlayerPrefs.GetString("Advertise", string.Empty));
 
-        WWW www = new WWW("http://gamecenter.solnozo.example/microbe/service.php", request);
+        WWW www = new WWW(Options.rateServiceURL, request);
 		StartCoroutine(WaitCheckService(www));
 		
 	}
@@ -591,7 +591,7 @@ public class MainControllerScript : MonoBehaviour
 				totalLevelCount=worldObject.getLevelCount(selectedWorld);
 				// Pages are rounded up. 32 levels make 3 pages, and 0 levels make 0 pages.
 				totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/perPage);
-				worldObject.setSelectedWorld(0);
+				worldObject.setSelectedWorld(selectedWorld);
 				switchDisplayMode(displayMode.SelectLevel);
 			}
 		}
@@ -606,7 +606,7 @@ public class MainControllerScript : MonoBehaviour
 					totalLevelCount=worldObject.getLevelCount(selectedWorld);
 					totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/perPage);
 					
-					worldObject.setSelectedWorld(1);
+					worldObject.setSelectedWorld(selectedWorld);
 					switchDisplayMode(displayMode.SelectLevel);
 				}
 				
@@ -619,7 +619,7 @@ public class MainControllerScript : MonoBehaviour
 					selectedWorld=2;
 					totalLevelCount=worldObject.getLevelCount(selectedWorld);
 					totalPageCount=(int)Mathf.Ceil((float)totalLevelCount/perPage);
-					worldObject.setSelectedWorld(2);
+					worldObject.setSelectedWorld(selectedWorld);
 					switchDisplayMode(displayMode.SelectLevel);
 				}
 			}

@@ -13,9 +13,6 @@ public static class Options
     public const string gameCode = "microbe";
     public const string gameBundle = "net.solnozo.microbe";
 	public const string gameVersion = "1.0";
-    /// <summary>
-    /// CheckService sends the literal 2, not this constant, so both must change together.
-    /// </summary>
     public const int gameVersionCode = 2;
 	
 	public static bool genelSes = false;
@@ -54,9 +51,6 @@ public static class Options
 	public const string advertiseURL = "http://gamecenter.solnozo.example/advertise/advertise.php";
 	
 	public const string advertiseIMG = "http://gamecenter.solnozo.example/advertise/img/";
-	/// <summary>
-	/// CheckService posts to its own literal copy of this address, so both must change together.
-	/// </summary>
 	public const string rateServiceURL = "http://gamecenter.solnozo.example/microbe/service.php";
 	
 	public static string tokenUrl = "http://gamecenter.solnozo.example/token_v2.php";

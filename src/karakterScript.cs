@@ -286,7 +286,7 @@ public class karakterScript : MonoBehaviour
 
 
         transform.animation.CrossFade(suankigozAnimasyon, 2.4f);
-        int ind = Random.Range(0, 8);
+        int ind = Random.Range(0, sure.Length);
 
         // The delay uses the length of the default animation clip, not the one just crossfaded.
         // For example, a 1 s clip with sure[3] gives a 5 s wait.
