@@ -137,7 +137,7 @@ public class LevelCategorySelect : MonoBehaviour {
 			GameObject go = (GameObject)Instantiate(Resources.Load("categoryItem"),new Vector3(0,0,0),Quaternion.identity);
 			go.transform.parent = dragableObject.transform;
 			
-			// levelCategoryList needs at least levelCount+1 entries.
+			// Worlds needs at least levelCount+1 entries.
 			go.transform.Find("text").GetComponent<TextMesh>().text = d.Worlds[i];
 			// At Start, moveDirection still holds its default, Up.
 			go.GetComponent<categoryMenuItemScript>().moveDirection = (categoryMenuItemScript.directionType)moveDirection;
@@ -268,7 +268,6 @@ public class LevelCategorySelect : MonoBehaviour {
 			}else{
 				
 				float minDist = 0;
-				string distStat=string.Empty;
 				
 				foreach(GameObject obj in levelObjects){ // sadece gosterilen nesneler icinde bakiyor 
 					
@@ -311,7 +310,6 @@ public class LevelCategorySelect : MonoBehaviour {
 					
 					}
 					
-						distStat = distStat+"#,"+ obj.collider.name + " ile " + minDist.ToString();
 				}
 				
 			}
