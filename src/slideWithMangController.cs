@@ -111,7 +111,7 @@ public class slideWithMangController : MonoBehaviour {
 			
 					int min = 0;
 					bak = 0;
-					for(;bak<3;bak++){
+					for(;bak<mesafeler.Length;bak++){
 						if(mesafeler[min]>mesafeler[bak]){
 							min = bak;
 						}					
